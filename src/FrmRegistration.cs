@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace CalreNix
+{
+    public class FrmRegistration : Form
+    {
+    }
+}
