@@ -339,7 +339,7 @@ namespace CalreNix
                     {
                         // Raw 100 gives 100*1.96/50 = 3.92.
                         press = (double)tmp2 * 1.96 / (5000.0 / 100.0);
-                        gaugeOilPressure.Enabled = true;
+                        gcOilPressure.Enabled = true;
                         lblOilPressure.Enabled = true;
                         OilpErrCnt = 0;
                     }
@@ -365,7 +365,7 @@ namespace CalreNix
                     {
                         // Raw 100 gives 100*1.96/100 = 1.96.
                         press = (double)tmp2 * 1.96 / (10000.0/ 100.0);
-                        gaugeFuelPressure.Enabled = true;
+                        gcFuelPressure.Enabled = true;
                         lblFuelPressure.Enabled = true;
                         FuelpErrCnt = 0;
                     }
