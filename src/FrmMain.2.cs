@@ -475,6 +475,8 @@ namespace CalreNix
             while (tmpCount < len && PortReadingIsBusy)
             {
                 System.Windows.Forms.Application.DoEvents();                                
+                // Mono never raises DataReceived, so the bytes waiting are collected here.
+                if (Type.GetType("Mono.Runtime") != null && comPort.BytesToRead > 0) comPort_DataReceived(comPort, null);
                 tmpCount= portDataList.Count;
             }
             // Still busy here means enough bytes arrived before the timer fired.
