@@ -530,9 +530,11 @@ namespace CalreNix
                     InitializeAll();
                     IsInitialized = true;
                 }
-                // Does not return until Stop is clicked. That click reaches this form through the
-                // DoEvents calls inside the loop.
+                // Does not return until Stop is clicked or the window asks to close. Both reach this
+                // form through the DoEvents calls inside the loop.
                 AskForData();
+                // The loop ended without Stop: the window asked to close while it ran.
+                if (btnStart.Text == "Stop") Close();
                
                               
             }
@@ -553,6 +555,10 @@ namespace CalreNix
 
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // While reading runs, the window stays until the loop has ended; btnStart_Click then
+            // closes it.
+            e.Cancel = IsRunning;
+            IsRunning = false;
             timer1.Enabled = true;
         }
 
