@@ -119,12 +119,6 @@ namespace DevExpress.XtraGauges.Win
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
             base.OnPaint(e);
         }
-
-        protected override void OnEnabledChanged(EventArgs e)
-        {
-            Invalidate();
-            base.OnEnabledChanged(e);
-        }
     }
 }
 
