@@ -125,12 +125,13 @@ namespace CalreNix
  
         /// <summary>
         /// Runs on a serial port worker thread. It only appends bytes, and SendCommand reads and
-        /// clears the list.
+        /// clears the list; appending and clearing hold the list's lock.
         /// </summary>
         void comPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {           
             byte[] arr = new byte[comPort.BytesToRead];            
-            comPort.Read(arr, 0, comPort.BytesToRead);
+            comPort.Read(arr, 0, arr.Length);
+            lock (portDataList)
             foreach (byte b in arr)
                 portDataList.Add(b);            
         }
@@ -463,7 +464,7 @@ namespace CalreNix
         {
             // Cleared before writing so leftover bytes from an earlier late reply are not read as
             // this reply's header.
-            portDataList.Clear();            
+            lock (portDataList) portDataList.Clear();            
             PortReadingIsBusy = true;            
             this.WriteData(param);
             timer1.Enabled = true;
@@ -497,6 +498,7 @@ namespace CalreNix
                 {
                     PortReadingIsBusy = false;
                     DataReadCorrect = false;
+                    timer1.Enabled = false;
                     return 0;
                 }
             }
