@@ -558,8 +558,9 @@ namespace CalreNix
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // While reading runs, the window stays until the loop has ended; btnStart_Click then
-            // closes it.
+            // closes it, and the port is closed with the window.
             e.Cancel = IsRunning;
+            if (!e.Cancel) comPort.Close();
             IsRunning = false;
             timer1.Enabled = true;
         }

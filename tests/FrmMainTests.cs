@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGauges.Win;
@@ -126,6 +128,8 @@ namespace CalreNix.Tests
             var form = Open(FaultyPort);
             WhileRunning(form, After(300, form.Close));
             Assert.True(form.IsDisposed);
+            var port = (SerialPort)typeof(FrmMain).GetField("comPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.False(port.IsOpen);
         }
 
         [Fact]
