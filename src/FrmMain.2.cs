@@ -532,6 +532,17 @@ namespace CalreNix
                     InitializeAll();
                     IsInitialized = true;
                 }
+                // A port that failed to open is tried once more, as now picked; if it still fails,
+                // the form is back at Start with the list shown.
+                if (!comPort.IsOpen && !OpenPort())
+                {
+                    IsRunning = false;
+                    btnStart.Text = "Start";
+                    cbxPorts.Visible = true;
+                    MessageBox.Show("Cannot open " + PortName + " !");
+                    return;
+                }
+                cbxPorts.Visible = false;
                 // Does not return until Stop is clicked or the window asks to close. Both reach this
                 // form through the DoEvents calls inside the loop.
                 AskForData();

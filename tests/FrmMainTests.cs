@@ -14,12 +14,14 @@ namespace CalreNix.Tests
 {
     /// <summary>
     /// Drives FrmMain as a user does, against the ECU stand-ins that tests/run.sh starts:
-    /// GoodPort answers every command, FaultyPort gives D no answer and answers A with 0x15 first.
+    /// GoodPort answers every command, FaultyPort gives D no answer and answers A with 0x15 first,
+    /// and MissingPort is listed but leads to no device.
     /// </summary>
     public class FrmMainTests
     {
         const string GoodPort = "/dev/ttyUSB9";
         const string FaultyPort = "/dev/ttyUSB8";
+        const string MissingPort = "/dev/ttyUSB7";
 
         static FrmMainTests()
         {
@@ -130,6 +132,19 @@ namespace CalreNix.Tests
             Assert.True(form.IsDisposed);
             var port = (SerialPort)typeof(FrmMain).GetField("comPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             Assert.False(port.IsOpen);
+        }
+
+        [Fact]
+        public void StartOnAPortThatCannotBeOpenedWarnsAndLetsAnotherBePicked()
+        {
+            var form = Open(MissingPort);
+            WhileRunning(form, After(300, () => Application.OpenForms.Cast<Form>().Single(open => !(open is FrmMain)).Close()));
+            Assert.Equal("Start", Find<SimpleButton>(form, "btnStart").Text);
+            Assert.True(Find<ComboBox>(form, "cbxPorts").Visible);
+
+            Find<ComboBox>(form, "cbxPorts").SelectedItem = GoodPort;
+            WhileRunning(form, After(300, () => Click(form, "btnStart")));
+            Assert.Equal("15000.00", Find<Label>(form, "lblRPM").Text);
         }
 
         [Fact]
