@@ -1,520 +1,660 @@
-using System.Collections.Generic;
+using System;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGauges.Core.Base;
+using System.Collections.Generic;
+using System.Timers;
+using System.IO.Ports;
+
+using DevExpress.XtraGauges.Win;
+using DevExpress.XtraGauges.Core;
 using DevExpress.XtraGauges.Core.Model;
+using DevExpress.XtraGauges.Win.Gauges;
 using DevExpress.XtraGauges.Win.Gauges.Circular;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
-using DevExpress.XtraGauges.Win.Gauges.Linear;
-using System.Drawing.Drawing2D;
 
 namespace CalreNix
 {
     public partial class FrmMain : Form
     {
-        /// <summary>
-        /// Container for non-visual components, which Dispose releases together with the form.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent1;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent1;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent1;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent2;
-        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleComponent linearScaleComponent2;
-        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleLevelComponent linearScaleLevelComponent1;
-        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleComponent linearScaleComponent1;
-        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleBackgroundLayerComponent linearScaleBackgroundLayerComponent1;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge1;
-        private DevExpress.XtraGauges.Win.GaugeControl gcRpm;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge2;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent4;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent gaugeRPM;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent5;
-        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent1;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent3;
-        private System.Windows.Forms.Label lblRPM;
-        private DevExpress.XtraGauges.Win.GaugeControl gcOilTemperature;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge3;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent6;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent gaugeOilTempure;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent7;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent4;
-        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent2;
-        private DevExpress.XtraGauges.Win.GaugeControl gcBarometer;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge5;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent10;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent gaugeBarometer;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent11;
-        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent4;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent6;
-        private System.Windows.Forms.Label lblBaro;
-        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleLevelComponent linearScaleLevelComponent2;
-        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleComponent linearScaleComponent3;
-        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleBackgroundLayerComponent linearScaleBackgroundLayerComponent2;
-        private System.Windows.Forms.Label lblOilTemp;
-        private DevExpress.XtraGauges.Win.GaugeControl gcOilPressure;
-        private DevExpress.XtraGauges.Win.GaugeControl gaugeControl9;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge8;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent14;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent13;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent9;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent14;
-        private DevExpress.XtraGauges.Win.GaugeControl gcFuelPressure;
-        private DevExpress.XtraGauges.Win.GaugeControl gcBatteryVoltage;
-        private DevExpress.XtraGauges.Win.GaugeControl gaugeControl10;
-        private DevExpress.XtraGauges.Win.Gauges.Digital.DigitalGauge digitalGauge1;
-        private DevExpress.XtraGauges.Win.Gauges.Digital.DigitalBackgroundLayerComponent digitalBackgroundLayerComponent1;
-        private System.Windows.Forms.Label label7;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge6;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent12;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent gaugeOilPressure;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent16;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent7;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge7;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent13;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent gaugeFuelPressure;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent17;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent8;
-        private System.Windows.Forms.Label lblOilPressure;
-        private System.Windows.Forms.Label lblFuelPressure;
-        private System.Windows.Forms.Label lblBatteryValue;
-        private System.Windows.Forms.Label lblAirTemp;
-        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent5;
-        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent6;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge9;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent3;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent gaugeBattery;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent10;
-        private DevExpress.XtraGauges.Win.GaugeControl gcThrottlePosition;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge10;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent2;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent gaugeThrottle;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent2;
-        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent8;
-        private System.Windows.Forms.Label lblThrottle;
-        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent7;
-        private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.Label label13;
-        private DevExpress.XtraGauges.Win.GaugeControl gcFuelFlow;
-        private DevExpress.XtraGauges.Win.Gauges.Digital.DigitalGauge gaugeFuelFlow;
-        private DevExpress.XtraGauges.Win.Gauges.Digital.DigitalBackgroundLayerComponent digitalBackgroundLayerComponent2;
-        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent9;
-        private DevExpress.XtraEditors.SimpleButton btnStart;
-        private System.Windows.Forms.ComboBox cbxPorts;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label lblFuelFlow;
-        private System.Windows.Forms.Timer timer1;
-        private DevExpress.XtraEditors.SimpleButton btnRetry;
-        private DevExpress.XtraGauges.Win.GaugeControl gcAirTemperature;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge11;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent15;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent gaugeAirTemperature;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent18;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent11;
-        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent10;
-        private System.Windows.Forms.Label label6;
 
-        /// <summary>
-        /// Holds raw bytes from the serial port. It starts null and has no buffer until something
-        /// assigns one, so using it earlier throws a NullReferenceException.
-        /// </summary>
-        List<byte> portDataList;
-        /// <summary>
-        /// Shows whether reading has been started. It starts false until reading begins.
-        /// </summary>
-        bool IsRunning = false;
-        /// <summary>
-        /// Marks a serial read as in progress so that another read can be held off until this one
-        /// finishes. It starts false.
-        /// </summary>
-        bool PortReadingIsBusy = false;
+        #region Declaration Section
 
-        /// <summary>
-        /// Starts false. It stays false until initialization marks it done.
-        /// </summary>
-        bool IsInitialized = false;
+        SerialPort comPort = new SerialPort();     
+        List<string> _PortList = new List<string>();                            
+        Boolean DataReadCorrect = true;
 
-        /// <summary>
-        /// A double field starts at 0.0. If it is divided by before being set, the result is
-        /// Infinity or NaN rather than a DivideByZeroException.
-        /// </summary>
-        double Period;
+        public string BaudRate { get; set; }        
+        public string Parity { get; set; }       
+        public string StopBits { get; set; }       
+        public string DataBits { get; set; }
+        public string PortName { get; set; }        
 
-        /// <summary>
-        /// Each error counter is a byte, so it holds 0 to 255. In C#'s default unchecked context,
-        /// adding 1 to 255 wraps it to 0 without an exception, so a counter that wrapped shows a
-        /// low count again.
-        /// </summary>
-        byte RpmErrCnt;
-        byte ThrErrCnt;
-        byte AirtErrCnt;
-        byte OiltErrCnt;
-        byte OilpErrCnt;
-        byte FuelpErrCnt;
-        byte VbatErrCnt;
-        byte BaroErrCnt;
-        byte FuelfErrCnt;
-
-        /// <summary>
-        /// Registration window. It is null until created, and it may already be disposed after the
-        /// user closes it.
-        /// </summary>
-        FrmRegistration fRegister;
-
-        /// <summary>
-        /// Releases the components held in the container, then lets Form release the window and its
-        /// child controls.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            // The container is created only when the form has non-visual components to track, so
-            // it can be null here. With disposing false the call comes from the finalizer, and
-            // other managed objects must not be touched then.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            // This runs in every case, whether or not the container existed. Without it the window
-            // handle and child controls would not be released.
-            base.Dispose(disposing);
-        }
-
-        #region Windows Form Designer generated code
-
-        /// <summary>
-        /// Creates, names and places the controls that the code uses, and wires their events.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-            this.cbxPorts = new System.Windows.Forms.ComboBox();
-            this.btnStart = new DevExpress.XtraEditors.SimpleButton();
-            this.btnRetry = new DevExpress.XtraEditors.SimpleButton();
-            this.gcRpm = new DevExpress.XtraGauges.Win.GaugeControl();
-            this.circularGauge2 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
-            this.gaugeRPM = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
-            this.labelComponent1 = new DevExpress.XtraGauges.Win.Base.LabelComponent();
-            this.lblRPM = new System.Windows.Forms.Label();
-            this.gcThrottlePosition = new DevExpress.XtraGauges.Win.GaugeControl();
-            this.circularGauge10 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
-            this.gaugeThrottle = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
-            this.labelComponent8 = new DevExpress.XtraGauges.Win.Base.LabelComponent();
-            this.lblThrottle = new System.Windows.Forms.Label();
-            this.gcBarometer = new DevExpress.XtraGauges.Win.GaugeControl();
-            this.circularGauge5 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
-            this.gaugeBarometer = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
-            this.labelComponent4 = new DevExpress.XtraGauges.Win.Base.LabelComponent();
-            this.lblBaro = new System.Windows.Forms.Label();
-            this.gcAirTemperature = new DevExpress.XtraGauges.Win.GaugeControl();
-            this.circularGauge11 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
-            this.gaugeAirTemperature = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
-            this.labelComponent10 = new DevExpress.XtraGauges.Win.Base.LabelComponent();
-            this.lblAirTemp = new System.Windows.Forms.Label();
-            this.gcOilTemperature = new DevExpress.XtraGauges.Win.GaugeControl();
-            this.circularGauge3 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
-            this.gaugeOilTempure = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
-            this.labelComponent2 = new DevExpress.XtraGauges.Win.Base.LabelComponent();
-            this.lblOilTemp = new System.Windows.Forms.Label();
-            this.gcOilPressure = new DevExpress.XtraGauges.Win.GaugeControl();
-            this.circularGauge6 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
-            this.gaugeOilPressure = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
-            this.labelComponent5 = new DevExpress.XtraGauges.Win.Base.LabelComponent();
-            this.lblOilPressure = new System.Windows.Forms.Label();
-            this.gcFuelPressure = new DevExpress.XtraGauges.Win.GaugeControl();
-            this.circularGauge7 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
-            this.gaugeFuelPressure = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
-            this.labelComponent6 = new DevExpress.XtraGauges.Win.Base.LabelComponent();
-            this.lblFuelPressure = new System.Windows.Forms.Label();
-            this.gcFuelFlow = new DevExpress.XtraGauges.Win.GaugeControl();
-            this.gaugeFuelFlow = new DevExpress.XtraGauges.Win.Gauges.Digital.DigitalGauge();
-            this.labelComponent9 = new DevExpress.XtraGauges.Win.Base.LabelComponent();
-            this.lblFuelFlow = new System.Windows.Forms.Label();
-            this.gcBatteryVoltage = new DevExpress.XtraGauges.Win.GaugeControl();
-            this.circularGauge9 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
-            this.gaugeBattery = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
-            this.labelComponent7 = new DevExpress.XtraGauges.Win.Base.LabelComponent();
-            this.lblBatteryValue = new System.Windows.Forms.Label();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.SuspendLayout();
-            // 
-            // cbxPorts
-            // 
-            this.cbxPorts.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbxPorts.Location = new System.Drawing.Point(12, 12);
-            this.cbxPorts.Name = "cbxPorts";
-            this.cbxPorts.Size = new System.Drawing.Size(160, 21);
-            this.cbxPorts.SelectedValueChanged += new System.EventHandler(this.cbxPorts_SelectedValueChanged);
-            // 
-            // btnStart
-            // 
-            this.btnStart.Location = new System.Drawing.Point(180, 10);
-            this.btnStart.Name = "btnStart";
-            this.btnStart.Size = new System.Drawing.Size(75, 25);
-            this.btnStart.Text = "Start";
-            this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
-            // 
-            // btnRetry
-            // 
-            this.btnRetry.Location = new System.Drawing.Point(261, 10);
-            this.btnRetry.Name = "btnRetry";
-            this.btnRetry.Size = new System.Drawing.Size(75, 25);
-            this.btnRetry.Text = "Retry";
-            this.btnRetry.Visible = false;
-            this.btnRetry.Click += new System.EventHandler(this.btnRetry_Click);
-            // 
-            // gcRpm
-            // 
-            this.gcRpm.Gauges.AddRange(new DevExpress.XtraGauges.Win.Gauges.BaseGauge[] { this.circularGauge2 });
-            this.gcRpm.Location = new System.Drawing.Point(12, 45);
-            this.gcRpm.Name = "gcRpm";
-            this.gcRpm.Size = new System.Drawing.Size(220, 140);
-            // 
-            // circularGauge2
-            // 
-            this.circularGauge2.Labels.AddRange(new DevExpress.XtraGauges.Win.Base.LabelComponent[] { this.labelComponent1 });
-            this.circularGauge2.Scales.AddRange(new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent[] { this.gaugeRPM });
-            // 
-            // labelComponent1
-            // 
-            this.labelComponent1.Text = "RPM";
-            // 
-            // lblRPM
-            // 
-            this.lblRPM.Location = new System.Drawing.Point(12, 190);
-            this.lblRPM.Name = "lblRPM";
-            this.lblRPM.Size = new System.Drawing.Size(220, 23);
-            this.lblRPM.Text = "00.00";
-            this.lblRPM.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // gcThrottlePosition
-            // 
-            this.gcThrottlePosition.Gauges.AddRange(new DevExpress.XtraGauges.Win.Gauges.BaseGauge[] { this.circularGauge10 });
-            this.gcThrottlePosition.Location = new System.Drawing.Point(242, 45);
-            this.gcThrottlePosition.Name = "gcThrottlePosition";
-            this.gcThrottlePosition.Size = new System.Drawing.Size(220, 140);
-            // 
-            // circularGauge10
-            // 
-            this.circularGauge10.Labels.AddRange(new DevExpress.XtraGauges.Win.Base.LabelComponent[] { this.labelComponent8 });
-            this.circularGauge10.Scales.AddRange(new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent[] { this.gaugeThrottle });
-            // 
-            // labelComponent8
-            // 
-            this.labelComponent8.Text = "Throttle";
-            // 
-            // lblThrottle
-            // 
-            this.lblThrottle.Location = new System.Drawing.Point(242, 190);
-            this.lblThrottle.Name = "lblThrottle";
-            this.lblThrottle.Size = new System.Drawing.Size(220, 23);
-            this.lblThrottle.Text = "00.00";
-            this.lblThrottle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // gcBarometer
-            // 
-            this.gcBarometer.Gauges.AddRange(new DevExpress.XtraGauges.Win.Gauges.BaseGauge[] { this.circularGauge5 });
-            this.gcBarometer.Location = new System.Drawing.Point(472, 45);
-            this.gcBarometer.Name = "gcBarometer";
-            this.gcBarometer.Size = new System.Drawing.Size(220, 140);
-            // 
-            // circularGauge5
-            // 
-            this.circularGauge5.Labels.AddRange(new DevExpress.XtraGauges.Win.Base.LabelComponent[] { this.labelComponent4 });
-            this.circularGauge5.Scales.AddRange(new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent[] { this.gaugeBarometer });
-            // 
-            // labelComponent4
-            // 
-            this.labelComponent4.Text = "Barometer";
-            // 
-            // lblBaro
-            // 
-            this.lblBaro.Location = new System.Drawing.Point(472, 190);
-            this.lblBaro.Name = "lblBaro";
-            this.lblBaro.Size = new System.Drawing.Size(220, 23);
-            this.lblBaro.Text = "00.00";
-            this.lblBaro.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // gcAirTemperature
-            // 
-            this.gcAirTemperature.Gauges.AddRange(new DevExpress.XtraGauges.Win.Gauges.BaseGauge[] { this.circularGauge11 });
-            this.gcAirTemperature.Location = new System.Drawing.Point(12, 225);
-            this.gcAirTemperature.Name = "gcAirTemperature";
-            this.gcAirTemperature.Size = new System.Drawing.Size(220, 140);
-            // 
-            // circularGauge11
-            // 
-            this.circularGauge11.Labels.AddRange(new DevExpress.XtraGauges.Win.Base.LabelComponent[] { this.labelComponent10 });
-            this.circularGauge11.Scales.AddRange(new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent[] { this.gaugeAirTemperature });
-            // 
-            // labelComponent10
-            // 
-            this.labelComponent10.Text = "Air Temperature";
-            // 
-            // lblAirTemp
-            // 
-            this.lblAirTemp.Location = new System.Drawing.Point(12, 370);
-            this.lblAirTemp.Name = "lblAirTemp";
-            this.lblAirTemp.Size = new System.Drawing.Size(220, 23);
-            this.lblAirTemp.Text = "00.00";
-            this.lblAirTemp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // gcOilTemperature
-            // 
-            this.gcOilTemperature.Gauges.AddRange(new DevExpress.XtraGauges.Win.Gauges.BaseGauge[] { this.circularGauge3 });
-            this.gcOilTemperature.Location = new System.Drawing.Point(242, 225);
-            this.gcOilTemperature.Name = "gcOilTemperature";
-            this.gcOilTemperature.Size = new System.Drawing.Size(220, 140);
-            // 
-            // circularGauge3
-            // 
-            this.circularGauge3.Labels.AddRange(new DevExpress.XtraGauges.Win.Base.LabelComponent[] { this.labelComponent2 });
-            this.circularGauge3.Scales.AddRange(new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent[] { this.gaugeOilTempure });
-            // 
-            // labelComponent2
-            // 
-            this.labelComponent2.Text = "Oil Temperature";
-            // 
-            // lblOilTemp
-            // 
-            this.lblOilTemp.Location = new System.Drawing.Point(242, 370);
-            this.lblOilTemp.Name = "lblOilTemp";
-            this.lblOilTemp.Size = new System.Drawing.Size(220, 23);
-            this.lblOilTemp.Text = "00.00";
-            this.lblOilTemp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // gcOilPressure
-            // 
-            this.gcOilPressure.Gauges.AddRange(new DevExpress.XtraGauges.Win.Gauges.BaseGauge[] { this.circularGauge6 });
-            this.gcOilPressure.Location = new System.Drawing.Point(472, 225);
-            this.gcOilPressure.Name = "gcOilPressure";
-            this.gcOilPressure.Size = new System.Drawing.Size(220, 140);
-            // 
-            // circularGauge6
-            // 
-            this.circularGauge6.Labels.AddRange(new DevExpress.XtraGauges.Win.Base.LabelComponent[] { this.labelComponent5 });
-            this.circularGauge6.Scales.AddRange(new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent[] { this.gaugeOilPressure });
-            // 
-            // labelComponent5
-            // 
-            this.labelComponent5.Text = "Oil Pressure";
-            // 
-            // lblOilPressure
-            // 
-            this.lblOilPressure.Location = new System.Drawing.Point(472, 370);
-            this.lblOilPressure.Name = "lblOilPressure";
-            this.lblOilPressure.Size = new System.Drawing.Size(220, 23);
-            this.lblOilPressure.Text = "00.00";
-            this.lblOilPressure.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // gcFuelPressure
-            // 
-            this.gcFuelPressure.Gauges.AddRange(new DevExpress.XtraGauges.Win.Gauges.BaseGauge[] { this.circularGauge7 });
-            this.gcFuelPressure.Location = new System.Drawing.Point(12, 405);
-            this.gcFuelPressure.Name = "gcFuelPressure";
-            this.gcFuelPressure.Size = new System.Drawing.Size(220, 140);
-            // 
-            // circularGauge7
-            // 
-            this.circularGauge7.Labels.AddRange(new DevExpress.XtraGauges.Win.Base.LabelComponent[] { this.labelComponent6 });
-            this.circularGauge7.Scales.AddRange(new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent[] { this.gaugeFuelPressure });
-            // 
-            // labelComponent6
-            // 
-            this.labelComponent6.Text = "Fuel Pressure";
-            // 
-            // lblFuelPressure
-            // 
-            this.lblFuelPressure.Location = new System.Drawing.Point(12, 550);
-            this.lblFuelPressure.Name = "lblFuelPressure";
-            this.lblFuelPressure.Size = new System.Drawing.Size(220, 23);
-            this.lblFuelPressure.Text = "00.00";
-            this.lblFuelPressure.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // gcFuelFlow
-            // 
-            this.gcFuelFlow.Gauges.AddRange(new DevExpress.XtraGauges.Win.Gauges.BaseGauge[] { this.gaugeFuelFlow });
-            this.gcFuelFlow.Location = new System.Drawing.Point(242, 405);
-            this.gcFuelFlow.Name = "gcFuelFlow";
-            this.gcFuelFlow.Size = new System.Drawing.Size(220, 140);
-            // 
-            // gaugeFuelFlow
-            // 
-            this.gaugeFuelFlow.Labels.AddRange(new DevExpress.XtraGauges.Win.Base.LabelComponent[] { this.labelComponent9 });
-            // 
-            // labelComponent9
-            // 
-            this.labelComponent9.Text = "Fuel Flow";
-            // 
-            // lblFuelFlow
-            // 
-            this.lblFuelFlow.Location = new System.Drawing.Point(242, 550);
-            this.lblFuelFlow.Name = "lblFuelFlow";
-            this.lblFuelFlow.Size = new System.Drawing.Size(220, 23);
-            this.lblFuelFlow.Text = "00.00";
-            this.lblFuelFlow.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // gcBatteryVoltage
-            // 
-            this.gcBatteryVoltage.Gauges.AddRange(new DevExpress.XtraGauges.Win.Gauges.BaseGauge[] { this.circularGauge9 });
-            this.gcBatteryVoltage.Location = new System.Drawing.Point(472, 405);
-            this.gcBatteryVoltage.Name = "gcBatteryVoltage";
-            this.gcBatteryVoltage.Size = new System.Drawing.Size(220, 140);
-            // 
-            // circularGauge9
-            // 
-            this.circularGauge9.Labels.AddRange(new DevExpress.XtraGauges.Win.Base.LabelComponent[] { this.labelComponent7 });
-            this.circularGauge9.Scales.AddRange(new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent[] { this.gaugeBattery });
-            // 
-            // labelComponent7
-            // 
-            this.labelComponent7.Text = "Battery";
-            // 
-            // lblBatteryValue
-            // 
-            this.lblBatteryValue.Location = new System.Drawing.Point(472, 550);
-            this.lblBatteryValue.Name = "lblBatteryValue";
-            this.lblBatteryValue.Size = new System.Drawing.Size(220, 23);
-            this.lblBatteryValue.Text = "00.00";
-            this.lblBatteryValue.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // timer1
-            // 
-            this.timer1.Interval = 500;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
-            // 
-            // FrmMain
-            // 
-            this.ClientSize = new System.Drawing.Size(704, 585);
-            this.Controls.Add(this.cbxPorts);
-            this.Controls.Add(this.btnStart);
-            this.Controls.Add(this.btnRetry);
-            this.Controls.Add(this.gcRpm);
-            this.Controls.Add(this.lblRPM);
-            this.Controls.Add(this.gcThrottlePosition);
-            this.Controls.Add(this.lblThrottle);
-            this.Controls.Add(this.gcBarometer);
-            this.Controls.Add(this.lblBaro);
-            this.Controls.Add(this.gcAirTemperature);
-            this.Controls.Add(this.lblAirTemp);
-            this.Controls.Add(this.gcOilTemperature);
-            this.Controls.Add(this.lblOilTemp);
-            this.Controls.Add(this.gcOilPressure);
-            this.Controls.Add(this.lblOilPressure);
-            this.Controls.Add(this.gcFuelPressure);
-            this.Controls.Add(this.lblFuelPressure);
-            this.Controls.Add(this.gcFuelFlow);
-            this.Controls.Add(this.lblFuelFlow);
-            this.Controls.Add(this.gcBatteryVoltage);
-            this.Controls.Add(this.lblBatteryValue);
-            this.Name = "FrmMain";
-            this.Text = "CalreNix";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_FormClosing);
-            this.Load += new System.EventHandler(this.FrmMain_Load);
-            this.ResumeLayout(false);
-        }
+        private String serial = string.Empty;
+        private String key = string.Empty;
 
         #endregion
-    }
+        #region Constructor and events
+        public FrmMain()
+        {
+            InitializeComponent();            
+            
+            // Ports present when the form is created. Ports plugged in later are not listed.
+            foreach (string sPortName in SerialPort.GetPortNames())   //get all available ports
+            {
+                _PortList.Add(sPortName.ToString());
+            }
 
+            cbxPorts.DataSource = _PortList;            
+        }
+
+        private delegate void AddDoubleToGaugeDelegate(double GaugeValue, GaugeControl gc);
+        /// <summary>
+        /// Marshals to the UI thread, then picks the dial by gc.Name. A control whose name is not
+        /// listed is ignored.
+        /// </summary>
+        private void AddDoubleToGauge(double GaugeValue, GaugeControl gc)
+        {
+            if (gc.InvokeRequired)
+            {
+                gc.Invoke(new AddDoubleToGaugeDelegate(AddDoubleToGauge), new object[] { GaugeValue, gc });
+                return;
+            }
+            switch (gc.Name)
+            {
+                case "gcRpm": gaugeRPM.Value = (float)GaugeValue; 	break;
+                case "gcAirTemperature": gaugeAirTemperature.Value = (float )GaugeValue; 	break;
+                case "gcBarometer": gaugeBarometer.Value = (float)GaugeValue; 	break;
+                case "gcOilTemperature": gaugeOilTempure.Value = (float)GaugeValue; 	break;
+                case "gcOilPressure": gaugeOilPressure.Value = (float)GaugeValue; 	break;
+                case "gcBatteryVoltage": gaugeBattery.Value = (float)GaugeValue; 	break;
+                // The fuel flow dial is a digital gauge, so it takes text, not a float value.
+                case "gcFuelFlow": gaugeFuelFlow.Text = string.Format("{0:00.000}", GaugeValue); break;
+                case "gcFuelPressure": gaugeFuelPressure.Value = (float)GaugeValue; 	break;
+                case "gcThrottlePosition": gaugeThrottle.Value = (float)GaugeValue; 	break;
+            }
+            System.Windows.Forms.Application.DoEvents();
+        }
+
+        private delegate void AddStringToLabelDelegate(object item, Label tb);
+        private void AddStringToLabel(object item, Label tb)
+        {
+
+            if (tb.InvokeRequired)
+            {
+                tb.Invoke(new AddStringToLabelDelegate(AddStringToLabel), new object[] {item,  tb});
+                return;
+            }
+            // Pads to two integer digits and two decimals, so 3.5 shows as "03.50".
+            tb.Text = string.Format("{0:00.00}",item);
+
+        }
+
+        public void WriteData(string msg)        
+        {
+            // Opens the port on demand, with whatever settings it already holds.
+            if (!comPort.IsOpen) comPort.Open();
+            comPort.Write(msg);            
+        }
+
+        /// <summary>
+        /// The port is closed first because its settings, such as PortName, cannot be changed while
+        /// it is open. Any failure, including a bad number or enum text, returns false.
+        /// </summary>
+        public Boolean OpenPort()
+        {
+            try
+            {
+                if(comPort.IsOpen)
+                    comPort.Close();
+                if (portDataList == null)
+                    portDataList = new List<byte>();                    
+                comPort.BaudRate = int.Parse(this.BaudRate);
+                comPort.DataBits = int.Parse(this.DataBits);
+                // Enum.Parse accepts numeric text, so "1" maps to StopBits.One.
+                comPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), StopBits);
+                comPort.Parity = (Parity)Enum.Parse(typeof(Parity), Parity);
+                comPort.PortName = PortName;
+                comPort.Open();
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+ 
+        /// <summary>
+        /// Runs on a serial port worker thread. It only appends bytes, and SendCommand reads and
+        /// clears the list; appending and clearing hold the list's lock.
+        /// </summary>
+        void comPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        {           
+            byte[] arr = new byte[comPort.BytesToRead];            
+            comPort.Read(arr, 0, arr.Length);
+            lock (portDataList)
+            foreach (byte b in arr)
+                portDataList.Add(b);            
+        }
+
+        /// <summary>
+        /// Each call adds another DataReceived handler. If called twice, every byte would be
+        /// appended twice, so InitializeAll is run only once.
+        /// </summary>
+        public void CcCommPort(string baud, string par, string sBits, string dBits, string name)
+        {
+            BaudRate = baud;
+            Parity = par;
+            StopBits = sBits;
+            DataBits = dBits;
+            PortName = name;
+
+            comPort.DataReceived += new SerialDataReceivedEventHandler(comPort_DataReceived);
+
+        }
+
+        public void CcCommPort()
+        {
+            BaudRate = string.Empty;
+            Parity = string.Empty;
+            StopBits = string.Empty;
+            DataBits = string.Empty;
+            PortName = "COM1";
+
+            comPort.DataReceived += new SerialDataReceivedEventHandler(comPort_DataReceived);
+
+        }
+        #endregion
+
+        #region Logic
+
+        public void InitializeAll()
+        {
+            this.PortName = cbxPorts.SelectedItem.ToString();
+            // 9600 baud, even parity, one stop bit, eight data bits.
+            CcCommPort("9600", "Even", "1", "8", PortName);
+            OpenPort();
+            cbxPorts.Visible = false;            
+        }
+
+        /// <summary>
+        /// Runs on the UI thread, called from btnStart_Click, and loops until IsRunning is cleared.
+        /// Each sensor is skipped, with no command sent, once its error counter reaches 5, and is
+        /// disabled until btnRetry_Click clears the counters.
+        /// </summary>
+        private void AskForData()
+        {
+            while (IsRunning)
+            {
+                if (RpmErrCnt < 5)
+                {
+                    double tmp2 = SendCommand("R");
+                    double rpm;
+                    if (DataReadCorrect)
+                    {
+                        // Kept for the fuel flow step below, which divides by it. It keeps the
+                        // value of the last good RPM read.
+                        Period = (double)tmp2 * 4;
+                        // Raw 500 gives 75000/500 = 150.
+                        rpm = 75 * 1E3 / (double)tmp2;
+                        lblRPM.Enabled = true;
+                        gcRpm.Enabled = true;
+                        RpmErrCnt = 0;
+                    }
+                    else
+                    {
+                        rpm = 0;
+                        RpmErrCnt++;
+                    }
+                    // The cast applies before the multiply, so 150.7 shows as 15000.
+                    AddStringToLabel((int)rpm * 100, lblRPM);
+                    AddDoubleToGauge(rpm, gcRpm);
+                }
+                else
+                {
+                    lblRPM.Enabled = false;
+                    gcRpm.Enabled = false;
+                }
+
+                if (ThrErrCnt < 5)
+                {
+                    double tmp2 = SendCommand("t");
+                    double throttle;
+                    if (DataReadCorrect)
+                    {
+                        // Raw 255 gives 255*1.96/100 = 4.998.
+                        throttle = (double)tmp2 * 1.96 / 100;
+                        lblThrottle.Enabled = true;
+                        gcThrottlePosition.Enabled = true;
+                        ThrErrCnt = 0;
+                    }
+                    else
+                    {
+                        throttle = 0;
+                        ThrErrCnt++;
+                    }
+                    AddStringToLabel(throttle, lblThrottle);
+                    AddDoubleToGauge(throttle, gcThrottlePosition);
+                }
+                else
+                {
+                    lblThrottle.Enabled = false;
+                    gcThrottlePosition.Enabled = false;
+                }
+
+                if (BaroErrCnt < 5)
+                {
+                    double tmp2 = SendCommand("D");
+                    double baro;
+                    if (DataReadCorrect)
+                    {
+                        // Raw 100 gives ((196/500)+0.092)/0.009 = 0.484/0.009 = 53.78.
+                        baro = (((double)tmp2 * 1.96 / 500) + 0.092) / 0.009;
+                        lblBaro.Enabled = true;
+                        gcBarometer.Enabled = true;
+                        BaroErrCnt = 0;
+                    }
+                    else
+                    {
+                        baro = 0;
+                        BaroErrCnt++;
+                    }
+                    AddStringToLabel(baro, lblBaro);
+                    AddDoubleToGauge(baro, gcBarometer);
+                }
+                else
+                {
+                    lblBaro.Enabled = false;
+                    gcBarometer.Enabled = false;
+                }
+
+                if (AirtErrCnt < 5)
+                {
+                    double tmp2 = SendCommand("A");
+                    double res;
+                    double lnr;
+                    double temper;
+                    if (DataReadCorrect)
+                    {
+                        // Resistance from the raw divider value. Raw 127.5 gives 2700. Raw must
+                        // stay within 1..254 for a finite logarithm.
+                        res = (double)tmp2 * 2700 / (255.0 - (double)tmp2);
+                        lnr = Math.Log(res);
+                        // Steinhart-Hart equation in kelvin, then converted to Celsius. A
+                        // resistance of 2700 gives ln = 7.901, 1/0.0034337 = 291.23 K, so 18.1 C.
+                        temper = (1/(0.0012919116950817 + (0.000260599060489806 * lnr) + 
+                            (0.000000167807592951382 * Math.Pow(lnr, 3))))-273.15;
+                        lblAirTemp.Enabled = true;
+                        gcAirTemperature.Enabled = true;
+                        AirtErrCnt = 0;                        
+                    }
+                    else
+                    {
+                        temper = 0;
+                        AirtErrCnt++;                        
+                    }
+                    AddStringToLabel(temper, lblAirTemp);
+                    AddDoubleToGauge(temper, gcAirTemperature);
+                }
+                else
+                {
+                    lblAirTemp.Enabled = false;
+                    gcAirTemperature.Enabled = false;
+                }
+
+                if (OiltErrCnt < 5)
+                {
+                    double tmp2 = SendCommand("W");
+                    double res;
+                    double lnr;
+                    double temper;
+                    if (DataReadCorrect)
+                    {
+                        // Same conversion as the air temperature above.
+                        res = (double)tmp2 * 2700 / (255.0 - (double)tmp2);
+                        lnr = Math.Log(res);
+                        temper = (1 / (0.0012919116950817 + (0.000260599060489806 * lnr) +
+                            (0.000000167807592951382 * Math.Pow(lnr, 3)))) - 273.15;
+                        lblOilTemp.Enabled = true;
+                        gcOilTemperature.Enabled = true;
+                        OiltErrCnt = 0;
+                    }
+                    else
+                    {
+                        temper = 0;
+                        OiltErrCnt++;
+                    }
+                    AddStringToLabel(temper, lblOilTemp);
+                    AddDoubleToGauge(temper, gcOilTemperature);
+                }
+                else
+                {
+                    lblOilTemp.Enabled = false;
+                    gcOilTemperature.Enabled = false;
+                }
+
+                if (OilpErrCnt < 5 )
+                {
+                    double tmp2 = SendCommand("S");
+                    double press;
+                    if (DataReadCorrect)
+                    {
+                        // Raw 100 gives 100*1.96/50 = 3.92.
+                        press = (double)tmp2 * 1.96 / (5000.0 / 100.0);
+                        gcOilPressure.Enabled = true;
+                        lblOilPressure.Enabled = true;
+                        OilpErrCnt = 0;
+                    }
+                    else
+                    {
+                        press = 0;
+                        OilpErrCnt++;
+                    }
+                    AddStringToLabel(press, lblOilPressure);
+                    AddDoubleToGauge(press, gcOilPressure);
+                }
+                else
+                {
+                    gcOilPressure.Enabled = false;
+                    lblOilPressure.Enabled = false;
+                }
+
+                if (FuelpErrCnt < 5)
+                {
+                    double tmp2 = SendCommand("F");
+                    double press;
+                    if (DataReadCorrect)
+                    {
+                        // Raw 100 gives 100*1.96/100 = 1.96.
+                        press = (double)tmp2 * 1.96 / (10000.0/ 100.0);
+                        gcFuelPressure.Enabled = true;
+                        lblFuelPressure.Enabled = true;
+                        FuelpErrCnt = 0;
+                    }
+                    else
+                    {
+                        press = 0;
+                        FuelpErrCnt++;
+                    }
+                    AddStringToLabel(press, lblFuelPressure);
+                    AddDoubleToGauge(press, gcFuelPressure);
+                }
+                else
+                {
+                    gcFuelPressure.Enabled = false;
+                    lblFuelPressure.Enabled = false;
+                }
+
+                if (FuelfErrCnt < 5)
+                {
+                    double tmp2 = SendCommand("O");
+                    double flow;
+                    if (DataReadCorrect)
+                    {
+                        // Uses Period from the RPM step of this or an earlier pass. Raw 700 with
+                        // Period 2000 gives (2800-800)/2000*0.2*4*60 = 48.
+                        flow = (((double)tmp2 * 4.0) - 800.0) / Period * 0.2 * 4 * 60;                        
+                        gcFuelFlow.Enabled = true;
+                        lblFuelFlow.Enabled = true;
+                        FuelfErrCnt = 0;
+                    }
+                    else
+                    {
+                        flow = 0;
+                        FuelfErrCnt++;
+                    }                    
+                    AddDoubleToGauge(flow, gcFuelFlow);
+                    AddStringToLabel(flow, lblFuelFlow);
+                }
+                else
+                {
+                    gcFuelFlow.Enabled = false;
+                    lblFuelFlow.Enabled = false;
+                }
+
+                if (VbatErrCnt < 5)
+                {
+                    double tmp2 = SendCommand("L");
+                    double voltage;
+                    if (DataReadCorrect)
+                    {
+                        // Raw 125 gives 10, and raw 200 gives (75/12.5)+10 = 16.
+                        voltage = (double)(tmp2 - 125 )/ 12.5+10;
+                        gcBatteryVoltage.Enabled = true;
+                        lblBatteryValue.Enabled = true;
+                        VbatErrCnt = 0;
+                    }
+                    else
+                    {
+                        voltage = 0;
+                        VbatErrCnt++;
+                    }
+                    AddStringToLabel(voltage, lblBatteryValue);
+                    AddDoubleToGauge(voltage, gcBatteryVoltage);
+                }
+                else
+                {
+                    gcBatteryVoltage.Enabled = false;
+                    lblBatteryValue.Enabled = false;
+                }
+
+                // Greater than 4 is the same limit as the "< 5" checks above. The button shows
+                // while at least one sensor is being skipped.
+                btnRetry.Visible =
+                    RpmErrCnt > 4 ||
+                    ThrErrCnt > 4 ||
+                    AirtErrCnt > 4 ||
+                    OiltErrCnt > 4 ||
+                    OilpErrCnt > 4 ||
+                    FuelpErrCnt > 4 ||
+                    VbatErrCnt > 4 ||
+                    BaroErrCnt > 4 ||
+                    FuelfErrCnt > 4;
+                // Lets clicks, including Stop, run between passes.
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// Sends a one-character command and waits for the reply. The reply must start with 0x6.
+        /// For "R" and "O" a high byte and a low byte follow, so 06 01 F4 gives 1*256+244 = 500.
+        /// Every other command returns one byte. Returns 0 on a timeout or a wrong first byte, and
+        /// 0 can also be a real reading, so callers must check DataReadCorrect.
+        /// </summary>
+        private double SendCommand(string param)
+        {
+            // Cleared before writing so leftover bytes from an earlier late reply are not read as
+            // this reply's header.
+            lock (portDataList) portDataList.Clear();            
+            PortReadingIsBusy = true;            
+            this.WriteData(param);
+            timer1.Enabled = true;
+            int tmpCount =0;
+            // Acknowledge byte plus one or two data bytes.
+            int len = param == "R" || param == "O" ? 3 : 2;
+            // The timeout comes from timer1_Tick clearing PortReadingIsBusy. DoEvents lets that
+            // tick run while this loop spins, and comPort_DataReceived fills portDataList.
+            while (tmpCount < len && PortReadingIsBusy)
+            {
+                System.Windows.Forms.Application.DoEvents();                                
+                // Mono never raises DataReceived, so the bytes waiting are collected here.
+                if (Type.GetType("Mono.Runtime") != null && comPort.BytesToRead > 0) comPort_DataReceived(comPort, null);
+                tmpCount= portDataList.Count;
+            }
+            // Still busy here means enough bytes arrived before the timer fired.
+            if (PortReadingIsBusy)
+            {
+                if (portDataList[0] == 0x6)
+            {
+                PortReadingIsBusy = false;
+                DataReadCorrect = true;
+                    // Stopped so a pending tick cannot cut short the wait of the next command.
+                    timer1.Enabled = false;
+                    if (param == "R" || param == "O")
+                        return portDataList[1] * 256 + portDataList[2];
+                    else
+                        return portDataList[1];
+                }
+                else
+                {
+                    PortReadingIsBusy = false;
+                    DataReadCorrect = false;
+                    timer1.Enabled = false;
+                    return 0;
+                }
+            }
+            PortReadingIsBusy = false;
+            DataReadCorrect = false;
+            return 0;            
+        }
+        #endregion
+
+
+        #region Event handlers
+
+        private void btnStart_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(this.PortName))
+            {
+                MessageBox.Show("Please select a CommPort !");
+                return;
+            }
+
+            // The button caption doubles as the running state.
+            if (btnStart.Text == "Start")
+            {
+                btnStart.Text = "Stop";                
+                btnRetry.Visible = false;
+                IsRunning = true;
+
+                // Opens the port and attaches the receive handler only on the first start.
+                if (!IsInitialized)
+                {
+                    InitializeAll();
+                    IsInitialized = true;
+                }
+                // A port that failed to open is tried once more, as now picked; if it still fails,
+                // the form is back at Start with the list shown.
+                if (!comPort.IsOpen && !OpenPort())
+                {
+                    IsRunning = false;
+                    btnStart.Text = "Start";
+                    cbxPorts.Visible = true;
+                    MessageBox.Show("Cannot open " + PortName + " !");
+                    return;
+                }
+                cbxPorts.Visible = false;
+                // Does not return until Stop is clicked or the window asks to close. Both reach this
+                // form through the DoEvents calls inside the loop.
+                AskForData();
+                // The loop ended without Stop: the window asked to close while it ran.
+                if (btnStart.Text == "Stop") Close();
+               
+                              
+            }
+            else
+            {
+                IsRunning = false;
+                btnStart.Text = "Start";
+                btnRetry.Visible = false;
+            }
+
+        }
+
+        private void btnRetry_Click(object sender, EventArgs e)
+        {                       
+            // Sensors that were skipped are polled again on the next pass.
+            RpmErrCnt = ThrErrCnt = AirtErrCnt = OiltErrCnt = OilpErrCnt = FuelpErrCnt = VbatErrCnt = BaroErrCnt = FuelfErrCnt = 0;
+        }
+
+        private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // While reading runs, the window stays until the loop has ended; btnStart_Click then
+            // closes it, and the port is closed with the window.
+            e.Cancel = IsRunning;
+            if (!e.Cancel) comPort.Close();
+            IsRunning = false;
+            timer1.Enabled = true;
+        }
+
+        private void cbxPorts_SelectedValueChanged(object sender, EventArgs e)
+        {
+            this.PortName = cbxPorts.SelectedItem.ToString();
+        }
+
+        /// <summary>
+        /// Read timeout for SendCommand. It ends the wait loop and makes the pending reply count as
+        /// a failure.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            PortReadingIsBusy = false;
+            timer1.Enabled = false;            
+        }
+
+
+        private Boolean ValidateKey()
+        {   
+            long a = Convert.ToInt64(this.serial);
+            long b = a * a + 53 / a + 113 * (a / 4);
+            if (key == string.Empty)
+                return false;
+            return b == Convert.ToInt64(key);
+        }
+
+        private void FrmMain_Load(object sender, EventArgs e)
+        {
+                SetProgramIsValid();
+        }
+
+        private void SetProgramIsValid()
+        {
+            
+            btnStart.Visible = true;
+            cbxPorts.Visible = true;
+            lblRPM.Enabled = true;
+            gcRpm.Enabled = true;
+            lblThrottle.Enabled = true;
+            gcThrottlePosition.Enabled = true;
+            lblBaro.Enabled = true;
+            gcBarometer.Enabled = true;
+            lblAirTemp.Enabled = true;
+            gcAirTemperature.Enabled = true;
+            lblOilTemp.Enabled = true;
+            gcOilTemperature.Enabled = true;
+            gcOilPressure.Enabled = true;
+            lblOilPressure.Enabled = true;
+            gcFuelPressure.Enabled = true;
+            lblFuelPressure.Enabled = true;
+            gcFuelFlow.Enabled = true;
+            lblFuelFlow.Enabled = true;
+            gcBatteryVoltage.Enabled = true;
+            lblBatteryValue.Enabled = true;
+        }
+
+        private void SetNotValid()
+        {
+            lblRPM.Enabled = false;
+            gcRpm.Enabled = false;
+            lblThrottle.Enabled = false;
+            gcThrottlePosition.Enabled = false;
+            lblBaro.Enabled = false;
+            gcBarometer.Enabled = false;
+            lblAirTemp.Enabled = false;
+            gcAirTemperature.Enabled = false;
+            lblOilTemp.Enabled = false;
+            gcOilTemperature.Enabled = false;
+            gcOilPressure.Enabled = false;
+            lblOilPressure.Enabled = false;
+            gcFuelPressure.Enabled = false;
+            lblFuelPressure.Enabled = false;
+            gcFuelFlow.Enabled = false;
+            lblFuelFlow.Enabled = false;
+            gcBatteryVoltage.Enabled = false;
+            lblBatteryValue.Enabled = false;
+            btnStart.Visible = false;
+            cbxPorts.Visible = false;
+            MessageBox.Show("Invalid Program Key, Please register");
+      }
+        #endregion
+    }
 }
