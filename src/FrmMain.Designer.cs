@@ -37,7 +37,7 @@ namespace CalreNix
         private DevExpress.XtraGauges.Win.GaugeControl gcOilTemperature;
         private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge3;
         private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent6;
-        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent gaugeOilTempure;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent gaugeOilTemperature;
         private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent7;
         private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent4;
         private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent2;
@@ -213,7 +213,7 @@ namespace CalreNix
             this.lblAirTemp = new System.Windows.Forms.Label();
             this.gcOilTemperature = new DevExpress.XtraGauges.Win.GaugeControl();
             this.circularGauge3 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
-            this.gaugeOilTempure = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
+            this.gaugeOilTemperature = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
             this.labelComponent2 = new DevExpress.XtraGauges.Win.Base.LabelComponent();
             this.lblOilTemp = new System.Windows.Forms.Label();
             this.gcOilPressure = new DevExpress.XtraGauges.Win.GaugeControl();
@@ -369,7 +369,7 @@ namespace CalreNix
             // circularGauge3
             // 
             this.circularGauge3.Labels.AddRange(new DevExpress.XtraGauges.Win.Base.LabelComponent[] { this.labelComponent2 });
-            this.circularGauge3.Scales.AddRange(new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent[] { this.gaugeOilTempure });
+            this.circularGauge3.Scales.AddRange(new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent[] { this.gaugeOilTemperature });
             // 
             // labelComponent2
             // 

@@ -63,7 +63,7 @@ namespace CalreNix
                 case "gcRpm": gaugeRPM.Value = (float)GaugeValue; 	break;
                 case "gcAirTemperature": gaugeAirTemperature.Value = (float )GaugeValue; 	break;
                 case "gcBarometer": gaugeBarometer.Value = (float)GaugeValue; 	break;
-                case "gcOilTemperature": gaugeOilTempure.Value = (float)GaugeValue; 	break;
+                case "gcOilTemperature": gaugeOilTemperature.Value = (float)GaugeValue; 	break;
                 case "gcOilPressure": gaugeOilPressure.Value = (float)GaugeValue; 	break;
                 case "gcBatteryVoltage": gaugeBattery.Value = (float)GaugeValue; 	break;
                 // The fuel flow dial is a digital gauge, so it takes text, not a float value.
