@@ -40,7 +40,7 @@ namespace CalreNix
             // Ports present when the form is created. Ports plugged in later are not listed.
             foreach (string sPortName in SerialPort.GetPortNames())   //get all available ports
             {
-                _PortList.Add(sPortName.ToString());
+                _PortList.Add(sPortName);
             }
 
             cbxPorts.DataSource = _PortList;            
@@ -187,15 +187,15 @@ namespace CalreNix
             {
                 if (RpmErrCnt < 5)
                 {
-                    double tmp2 = SendCommand("R");
+                    double raw = SendCommand("R");
                     double rpm;
                     if (DataReadCorrect)
                     {
                         // Kept for the fuel flow step below, which divides by it. It keeps the
                         // value of the last good RPM read.
-                        Period = (double)tmp2 * 4;
+                        Period = raw * 4;
                         // Raw 500 gives 75000/500 = 150.
-                        rpm = 75 * 1E3 / (double)tmp2;
+                        rpm = 75 * 1E3 / raw;
                         lblRPM.Enabled = true;
                         gcRpm.Enabled = true;
                         RpmErrCnt = 0;
@@ -217,12 +217,12 @@ namespace CalreNix
 
                 if (ThrErrCnt < 5)
                 {
-                    double tmp2 = SendCommand("t");
+                    double raw = SendCommand("t");
                     double throttle;
                     if (DataReadCorrect)
                     {
                         // Raw 255 gives 255*1.96/100 = 4.998.
-                        throttle = (double)tmp2 * 1.96 / 100;
+                        throttle = raw * 1.96 / 100;
                         lblThrottle.Enabled = true;
                         gcThrottlePosition.Enabled = true;
                         ThrErrCnt = 0;
@@ -243,12 +243,12 @@ namespace CalreNix
 
                 if (BaroErrCnt < 5)
                 {
-                    double tmp2 = SendCommand("D");
+                    double raw = SendCommand("D");
                     double baro;
                     if (DataReadCorrect)
                     {
                         // Raw 100 gives ((196/500)+0.092)/0.009 = 0.484/0.009 = 53.78.
-                        baro = (((double)tmp2 * 1.96 / 500) + 0.092) / 0.009;
+                        baro = ((raw * 1.96 / 500) + 0.092) / 0.009;
                         lblBaro.Enabled = true;
                         gcBarometer.Enabled = true;
                         BaroErrCnt = 0;
@@ -269,7 +269,7 @@ namespace CalreNix
 
                 if (AirtErrCnt < 5)
                 {
-                    double tmp2 = SendCommand("A");
+                    double raw = SendCommand("A");
                     double res;
                     double lnr;
                     double temper;
@@ -277,7 +277,7 @@ namespace CalreNix
                     {
                         // Resistance from the raw divider value. Raw 127.5 gives 2700. Raw must
                         // stay within 1..254 for a finite logarithm.
-                        res = (double)tmp2 * 2700 / (255.0 - (double)tmp2);
+                        res = raw * 2700 / (255.0 - raw);
                         lnr = Math.Log(res);
                         // Steinhart-Hart equation in kelvin, then converted to Celsius. A
                         // resistance of 2700 gives ln = 7.901, 1/0.0034337 = 291.23 K, so 18.1 C.
@@ -303,14 +303,14 @@ namespace CalreNix
 
                 if (OiltErrCnt < 5)
                 {
-                    double tmp2 = SendCommand("W");
+                    double raw = SendCommand("W");
                     double res;
                     double lnr;
                     double temper;
                     if (DataReadCorrect)
                     {
                         // Same conversion as the air temperature above.
-                        res = (double)tmp2 * 2700 / (255.0 - (double)tmp2);
+                        res = raw * 2700 / (255.0 - raw);
                         lnr = Math.Log(res);
                         temper = (1 / (0.0012919116950817 + (0.000260599060489806 * lnr) +
                             (0.000000167807592951382 * Math.Pow(lnr, 3)))) - 273.15;
@@ -334,12 +334,12 @@ namespace CalreNix
 
                 if (OilpErrCnt < 5 )
                 {
-                    double tmp2 = SendCommand("S");
+                    double raw = SendCommand("S");
                     double press;
                     if (DataReadCorrect)
                     {
                         // Raw 100 gives 100*1.96/50 = 3.92.
-                        press = (double)tmp2 * 1.96 / (5000.0 / 100.0);
+                        press = raw * 1.96 / (5000.0 / 100.0);
                         gcOilPressure.Enabled = true;
                         lblOilPressure.Enabled = true;
                         OilpErrCnt = 0;
@@ -360,12 +360,12 @@ namespace CalreNix
 
                 if (FuelpErrCnt < 5)
                 {
-                    double tmp2 = SendCommand("F");
+                    double raw = SendCommand("F");
                     double press;
                     if (DataReadCorrect)
                     {
                         // Raw 100 gives 100*1.96/100 = 1.96.
-                        press = (double)tmp2 * 1.96 / (10000.0/ 100.0);
+                        press = raw * 1.96 / (10000.0/ 100.0);
                         gcFuelPressure.Enabled = true;
                         lblFuelPressure.Enabled = true;
                         FuelpErrCnt = 0;
@@ -386,13 +386,13 @@ namespace CalreNix
 
                 if (FuelfErrCnt < 5)
                 {
-                    double tmp2 = SendCommand("O");
+                    double raw = SendCommand("O");
                     double flow;
                     if (DataReadCorrect)
                     {
                         // Uses Period from the RPM step of this or an earlier pass. Raw 700 with
                         // Period 2000 gives (2800-800)/2000*0.2*4*60 = 48.
-                        flow = (((double)tmp2 * 4.0) - 800.0) / Period * 0.2 * 4 * 60;                        
+                        flow = ((raw * 4.0) - 800.0) / Period * 0.2 * 4 * 60;                        
                         gcFuelFlow.Enabled = true;
                         lblFuelFlow.Enabled = true;
                         FuelfErrCnt = 0;
@@ -413,12 +413,12 @@ namespace CalreNix
 
                 if (VbatErrCnt < 5)
                 {
-                    double tmp2 = SendCommand("L");
+                    double raw = SendCommand("L");
                     double voltage;
                     if (DataReadCorrect)
                     {
                         // Raw 125 gives 10, and raw 200 gives (75/12.5)+10 = 16.
-                        voltage = (double)(tmp2 - 125 )/ 12.5+10;
+                        voltage = (raw - 125 )/ 12.5+10;
                         gcBatteryVoltage.Enabled = true;
                         lblBatteryValue.Enabled = true;
                         VbatErrCnt = 0;
