@@ -140,7 +140,7 @@ namespace CalreNix
         /// Each call adds another DataReceived handler. If called twice, every byte would be
         /// appended twice, so InitializeAll is run only once.
         /// </summary>
-        public void CcCommPort(string baud, string par, string sBits, string dBits, string name)
+        public void SetUpPort(string baud, string par, string sBits, string dBits, string name)
         {
             BaudRate = baud;
             Parity = par;
@@ -152,7 +152,7 @@ namespace CalreNix
 
         }
 
-        public void CcCommPort()
+        public void SetUpPort()
         {
             BaudRate = string.Empty;
             Parity = string.Empty;
@@ -171,7 +171,7 @@ namespace CalreNix
         {
             this.PortName = cbxPorts.SelectedItem.ToString();
             // 9600 baud, even parity, one stop bit, eight data bits.
-            CcCommPort("9600", "Even", "1", "8", PortName);
+            SetUpPort("9600", "Even", "1", "8", PortName);
             OpenPort();
             cbxPorts.Visible = false;            
         }

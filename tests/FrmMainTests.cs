@@ -151,7 +151,7 @@ namespace CalreNix.Tests
         public void OpenPortFailsWithSettingsThatCannotBeUsed()
         {
             var form = new FrmMain();
-            form.CcCommPort();
+            form.SetUpPort();
             Assert.False(form.OpenPort());
         }
 
